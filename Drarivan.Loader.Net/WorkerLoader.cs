@@ -19,7 +19,8 @@ namespace Drarivan.Loader.Net
 		/// <summary>
 		/// Writes the resource of the calling assembly to &lt;temp path&gt;/&lt;guid&gt;/&lt;dllName&gt;,
 		/// unless a file is already there, and loads that file. Every failure is thrown as a
-		/// WorkerLoaderException that carries its cause.
+		/// WorkerLoaderException that carries its cause. It is never inlined, so that the calling
+		/// assembly is the one that embeds the engine.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void WorkerLoaderInitialize(string dllName, string guid, string resourceName)

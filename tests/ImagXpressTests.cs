@@ -8,7 +8,7 @@ namespace Drarivan.Tests
 
 	public class ImagXpressTests
 	{
-		private const string Guid = "{A0D9CDD6-53B2-42af-9E3A-818A31025DE0}";
+		private const string EngineGuid = "{A0D9CDD6-53B2-42af-9E3A-818A31025DE0}";
 		private const string DllName = "Drarivan.ImagXpress10.Common.10.0.39.0.ssm";
 
 		[Fact]
@@ -19,7 +19,7 @@ namespace Drarivan.Tests
 			try
 			{
 				Assert.True(WorkerImports.IsWorkerDllLoaded());
-				Assert.True(File.Exists(Path.Combine(folder, Guid, DllName)));
+				Assert.True(File.Exists(Path.Combine(folder, EngineGuid, DllName)));
 				Assert.Equal(0, (int)WorkerImports.IX_WrkrInit(out IntPtr workspace, "Drarivan.Tests", default(IxControlType)));
 			}
 			finally
@@ -48,7 +48,7 @@ namespace Drarivan.Tests
 			Extraction.UseUnwritableFolder();
 			Assert.Throws<WorkerLoaderException>(() => WorkerImports.LoadWorkerDllFromResource());
 
-			Extraction.UseFolderWithNonLibrary(Guid, DllName);
+			Extraction.UseFolderWithNonLibrary(EngineGuid, DllName);
 			ImagXpressException ex = Assert.Throws<ImagXpressException>(() => WorkerImports.LoadWorkerDllFromResource());
 			Assert.Equal("Could not initialize ImagXpress, are all of the correct files on this PC?", ex.Message);
 
