@@ -359,17 +359,16 @@ namespace Drarivan.SmartZoneICRSdk
             // it while waiting on these methods.
             lock (typeof(WorkerImports))
             {
-                // A new loader is created on every call, even when the engine is already loaded,
-                // and it replaces the one that did the loading. UnloadWorkerDll later terminates
-                // through whichever loader was stored last.
-                workerLoader = new WorkerLoader();
                 try
                 {
                     // The flag makes repeated calls idempotent, so the engine is extracted and
                     // initialized only once per load and unload cycle. It is set only after
                     // initialization returns without throwing, so a failed attempt can be retried.
+                    // Only that load creates a loader, so UnloadWorkerDll terminates through the
+                    // loader that did the loading.
                     if (!workerDllLoaded)
                     {
+                        workerLoader = new WorkerLoader();
                         workerLoader.WorkerLoaderInitialize(GetWorkerDllName(), GUID, GetWorkerDllResourceName());
                         workerDllLoaded = true;
                     }

@@ -541,13 +541,13 @@ namespace Drarivan.SmartZoneOCRSdk
             // library twice.
             lock(typeof(WorkerImports))
             {
-                // A new loader is built even when the library is already loaded, so the loader
-                // kept in the field may not be the one that did the initialization.
-                workerLoader = new WorkerLoader();
                 try
                 {
                     if (!workerDllLoaded)
                     {
+                        // Only a load that initializes builds a loader, so the loader kept in the
+                        // field is the one that UnloadWorkerDll must terminate.
+                        workerLoader = new WorkerLoader();
                         // Extracts the resource chosen for the current bitness and loads it under
                         // the fixed name and GUID.
                         workerLoader.WorkerLoaderInitialize(
