@@ -1,8 +1,8 @@
 /*
  * Stand-in for the ImagXpress imaging engine, Drarivan.ImagXpress10.Common.10.0.39.0.ssm, which
- * cannot be had here. It exports every entry point that 001's WorkerImports imports from it.
- * Each does nothing and returns zero of its declared type, except the licence entry points,
- * which refuse every key with a nonzero code.
+ * cannot be had here. It exports every entry point that Drarivan.ImagXpressSdk's WorkerImports
+ * imports from it. Each does nothing and returns zero of its declared type, except the licence
+ * entry points, which refuse every key with a nonzero code.
  */
 #define ZERO(type, name) type name(void) { return 0; }
 #define NOTHING(name) void name(void) { }

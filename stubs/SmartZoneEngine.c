@@ -1,8 +1,9 @@
 /*
  * Stand-in for the SmartZone ICR and OCR recognition engines, which cannot be had here. The build
  * compiles it once for each part, under that part's engine name. It exports every entry point
- * that 002's and 003's WorkerImports import. Each does nothing and returns zero, except the
- * licence entry points, which refuse every key with a nonzero code.
+ * that the WorkerImports of Drarivan.SmartZoneICRSdk and Drarivan.SmartZoneOCRSdk import. Each
+ * does nothing and returns zero, except the licence entry points, which refuse every key with a
+ * nonzero code.
  */
 #define ZERO(type, name) type name(void) { return 0; }
 #define REFUSE(name) int name(void) { return LICENCE_REFUSED; }
