@@ -25,7 +25,7 @@ namespace Drarivan.ImagXpressSdk
         /// This counts users of the native engine. It is only changed inside the type lock, and the
         /// engine is terminated only when it falls to zero.
         /// </summary>
-        private static int _Instance;
+        private static int instanceCount;
 
 		/// <summary>
 		/// Instances of this delegate go to native code through SetDesignRun. The managed side must
@@ -1807,7 +1807,7 @@ namespace Drarivan.ImagXpressSdk
 				// The count is raised before the load is tried, so both catch blocks below must
 				// lower it again. Without that, a failed first load would leave the count one too
 				// high, and UnloadWorkerDll could then never bring it back to zero.
-				Interlocked.Increment(ref _Instance);
+				Interlocked.Increment(ref instanceCount);
 				try
 				{			
 					// Only the first successful caller creates and initializes the loader. Later
@@ -1830,7 +1830,7 @@ namespace Drarivan.ImagXpressSdk
                 catch (WorkerLoaderException ex)
                 {
                     // This undoes the increment above, so a failed load does not count as a user.
-                    Interlocked.Decrement(ref _Instance);
+                    Interlocked.Decrement(ref instanceCount);
                     // The extracted file is on disk but initialization still failed, so a general
                     // setup message is thrown. If the file is absent, the loader's own exception
                     // goes to the caller.
@@ -1843,7 +1843,7 @@ namespace Drarivan.ImagXpressSdk
 				catch(Exception ex)
 				{
 					// Any other failure also undoes the increment, for the same reason.
-					Interlocked.Decrement(ref _Instance);
+					Interlocked.Decrement(ref instanceCount);
 					throw ex;
 				}
 			}
@@ -1876,7 +1876,7 @@ namespace Drarivan.ImagXpressSdk
 				// count unchanged. Two loads make the count 2. The first unload takes it to 1 and
 				// keeps the engine. The second takes it to 0, and only then is the engine
 				// terminated.
-				if(workerDllLoaded && Interlocked.Decrement(ref _Instance) == 0)
+				if(workerDllLoaded && Interlocked.Decrement(ref instanceCount) == 0)
 				{
 					// This terminates the loader only after the last user has released the engine.
 					workerLoader.WorkerLoaderTerminate();
