@@ -42,8 +42,8 @@ namespace Drarivan.SmartZoneOCRSdk
         /// </summary>
         static private bool workerDllLoaded = false;
         /// <summary>
-        /// Replaced on every load call, so UnloadWorkerDll terminates whichever loader was created
-        /// last.
+        /// Created only by the load that initializes, so UnloadWorkerDll terminates the loader that
+        /// loaded the library.
         /// </summary>
         static WorkerLoader workerLoader;
         
